@@ -44,7 +44,10 @@ namespace Ixvera.IFace.Devicecontrol
       }
       if (InputTrays != null)
       {
-        hashCode ^= InputTrays.GetHashCode();
+        foreach (var item in InputTrays)
+        {
+          hashCode ^= item.GetHashCode();
+        }
       }
       return hashCode;
     } // GetHashCode
