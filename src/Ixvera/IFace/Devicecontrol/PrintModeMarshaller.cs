@@ -19,17 +19,17 @@ namespace Ixvera.IFace.Devicecontrol
     public static void Encode(BinaryWriter toSend, Ixvera.IFace.Devicecontrol.PrintMode item, Ixvera.Proglibs.Ipc2.ConnectionHandler ch, Ixvera.IFace.Devicecontrol.IInterfaceBrokers brokers)
     {
         Ixvera.Proglibs.Ipc2.StringMarshaller.Encode(toSend, item.Name, ch);
-        var ipl = item.IpSingleColorCoverageLimitation;
-        toSend.Write((bool)ipl.HasValue);
-        if (ipl.HasValue)
+        var coverageLimitation = item.IpSingleColorCoverageLimitation;
+        toSend.Write(coverageLimitation.HasValue);
+        if (coverageLimitation.HasValue)
         {
-            Ixvera.Proglibs.Ipc2.IntMarshaller.Encode(toSend, ipl.Value, ch);
+            Ixvera.Proglibs.Ipc2.IntMarshaller.Encode(toSend, coverageLimitation.Value, ch);
         }
-        var itl = item.IpHalftoningType;
-        toSend.Write((bool)itl.HasValue);
-        if (itl.HasValue)
+        var halftoningType = item.IpHalftoningType;
+        toSend.Write(halftoningType.HasValue);
+        if (halftoningType.HasValue)
         {
-            Ixvera.IFace.Devicecontrol.IpHalftoningTypeMarshaller.Encode(toSend, itl.Value, ch);
+            Ixvera.IFace.Devicecontrol.IpHalftoningTypeMarshaller.Encode(toSend, halftoningType.Value, ch);
         }
     } // Encode
 
