@@ -21,15 +21,14 @@ namespace Ixvera.IFace.Devicecontrol
     {
       EngineMediaId = orig.EngineMediaId;
 
-      var iplQaMediaIdentifier = orig.QaMediaIdentifier;
-      QaMediaIdentifier = (iplQaMediaIdentifier != null) ? new Ixvera.IFace.Devicecontrol.OrientedMedia(iplQaMediaIdentifier) : null;
+      var qaMediaIdentifier = orig.QaMediaIdentifier;
+      QaMediaIdentifier = (qaMediaIdentifier != null) ? new Ixvera.IFace.Devicecontrol.OrientedMedia(qaMediaIdentifier) : null;
       if (orig.InputTrays != null)
       {
         InputTrays = new System.Collections.Generic.List<int>(orig.InputTrays.Count);
         foreach (var item in orig.InputTrays)
         {
-          var iplItem = item;
-          InputTrays.Add(iplItem);
+          InputTrays.Add(item);
         }
       }
     } // copy constructor MediaTrayInfo

@@ -20,23 +20,23 @@ namespace Ixvera.IFace.Devicecontrol
     {
       Ixvera.Proglibs.Ipc2.IntMarshaller.Encode(toSend, item.EngineMediaId, ch);
 
-      var iplQaMediaIdentifier = item.QaMediaIdentifier;
-      Dus.Assert(iplQaMediaIdentifier != null, 
+      var qaMediaIdentifier = item.QaMediaIdentifier;
+      Dus.Assert(qaMediaIdentifier != null, 
         "Marshalling error: Non-optional element 'item.QaMediaIdentifier' in struct 'MediaTrayInfo' is null!",
         "DUS", 
         "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\devicecontrol.ifcodegen\\generated\\cs2\\devicecontrol\\csharp2\\src\\MediaTrayInfoMarshaller.cs", 
         35, 
         "Encode");
-      Ixvera.IFace.Devicecontrol.OrientedMediaMarshaller.Encode(toSend, iplQaMediaIdentifier, ch, brokers);
+      Ixvera.IFace.Devicecontrol.OrientedMediaMarshaller.Encode(toSend, qaMediaIdentifier, ch, brokers);
 
-      var iplInputTrays = item.InputTrays;
-      Dus.Assert(iplInputTrays != null, 
+      var inputTrays = item.InputTrays;
+      Dus.Assert(inputTrays != null, 
         "Marshalling error: Non-optional element 'item.InputTrays' in struct 'MediaTrayInfo' is null!",
         "DUS", 
         "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\devicecontrol.ifcodegen\\generated\\cs2\\devicecontrol\\csharp2\\src\\MediaTrayInfoMarshaller.cs", 
         38, 
         "Encode");
-      Ixvera.IFace.Devicecontrol.InputTraysMarshaller.Encode(toSend, iplInputTrays, ch, brokers);
+      Ixvera.IFace.Devicecontrol.InputTraysMarshaller.Encode(toSend, inputTrays, ch, brokers);
     } // Encode
 
     public static Ixvera.IFace.Devicecontrol.MediaTrayInfo Decode(BinaryReader data, Ixvera.Proglibs.Ipc2.ConnectionHandler ch, Ixvera.IFace.Devicecontrol.IInterfaceBrokers brokers)

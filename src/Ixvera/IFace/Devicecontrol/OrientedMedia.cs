@@ -17,8 +17,8 @@ namespace Ixvera.IFace.Devicecontrol
 
     public OrientedMedia(OrientedMedia orig)
     {
-      var iplMedia = orig.Media;
-      Media = (iplMedia != null) ? new Ixvera.IFace.Devicecontrol.MediaIdentifier(iplMedia) : null;
+      var media = orig.Media;
+      Media = (media != null) ? new Ixvera.IFace.Devicecontrol.MediaIdentifier(media) : null;
       Direction = orig.Direction;
     } // copy constructor OrientedMedia
 

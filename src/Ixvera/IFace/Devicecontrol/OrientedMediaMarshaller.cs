@@ -17,14 +17,14 @@ namespace Ixvera.IFace.Devicecontrol
 
     public static void Encode(BinaryWriter toSend, Ixvera.IFace.Devicecontrol.OrientedMedia item, Ixvera.Proglibs.Ipc2.ConnectionHandler ch, Ixvera.IFace.Devicecontrol.IInterfaceBrokers brokers)
     {
-      var iplMedia = item.Media;
-      Dus.Assert(iplMedia != null, 
+      var media = item.Media;
+      Dus.Assert(media != null, 
         "Marshalling error: Non-optional element 'item.Media' in struct 'OrientedMedia' is null!",
         "DUS", 
         "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\devicecontrol.ifcodegen\\generated\\cs2\\devicecontrol\\csharp2\\src\\OrientedMediaMarshaller.cs", 
         33, 
         "Encode");
-      Ixvera.IFace.Devicecontrol.MediaIdentifierMarshaller.Encode(toSend, iplMedia, ch, brokers);
+      Ixvera.IFace.Devicecontrol.MediaIdentifierMarshaller.Encode(toSend, media, ch, brokers);
       Ixvera.IFace.Devicecontrol.FeedDirectionMarshaller.Encode(toSend, item.Direction, ch);
     } // Encode
 

@@ -19,10 +19,10 @@ namespace Ixvera.IFace.Devicecontrol
 
     public QaMediaAssociation(QaMediaAssociation orig)
     {
-      var iplPrintedMedia = orig.PrintedMedia;
-      PrintedMedia = (iplPrintedMedia != null) ? new Ixvera.IFace.Devicecontrol.OrientedMedia(iplPrintedMedia) : null;
-      var iplAssociatedQaMedia = orig.AssociatedQaMedia;
-      AssociatedQaMedia = (iplAssociatedQaMedia != null) ? new Ixvera.IFace.Devicecontrol.MediaTrayInfo(iplAssociatedQaMedia) : null;
+      var printedMedia = orig.PrintedMedia;
+      PrintedMedia = (printedMedia != null) ? new Ixvera.IFace.Devicecontrol.OrientedMedia(printedMedia) : null;
+      var associatedQaMedia = orig.AssociatedQaMedia;
+      AssociatedQaMedia = (associatedQaMedia != null) ? new Ixvera.IFace.Devicecontrol.MediaTrayInfo(associatedQaMedia) : null;
       QaInterval = orig.QaInterval;
       SheetsPerInterval = orig.SheetsPerInterval;
     } // copy constructor QaMediaAssociation

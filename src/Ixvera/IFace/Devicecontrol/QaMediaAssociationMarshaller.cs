@@ -20,23 +20,23 @@ namespace Ixvera.IFace.Devicecontrol
     public static void Encode(BinaryWriter toSend, Ixvera.IFace.Devicecontrol.QaMediaAssociation item, Ixvera.Proglibs.Ipc2.ConnectionHandler ch, Ixvera.IFace.Devicecontrol.IInterfaceBrokers brokers)
     {
 
-      var iplPrintedMedia = item.PrintedMedia;
-      Dus.Assert(iplPrintedMedia != null, 
+      var printedMedia = item.PrintedMedia;
+      Dus.Assert(printedMedia != null, 
         "Marshalling error: Non-optional element 'item.PrintedMedia' in struct 'QaMediaAssociation' is null!",
         "DUS", 
         "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\devicecontrol.ifcodegen\\generated\\cs2\\devicecontrol\\csharp2\\src\\QaMediaAssociationMarshaller.cs", 
         35, 
         "Encode");
-      Ixvera.IFace.Devicecontrol.OrientedMediaMarshaller.Encode(toSend, iplPrintedMedia, ch, brokers);
+      Ixvera.IFace.Devicecontrol.OrientedMediaMarshaller.Encode(toSend, printedMedia, ch, brokers);
 
-      var iplAssociatedQaMedia = item.AssociatedQaMedia;
-      Dus.Assert(iplAssociatedQaMedia != null, 
+      var associatedQaMedia = item.AssociatedQaMedia;
+      Dus.Assert(associatedQaMedia != null, 
         "Marshalling error: Non-optional element 'item.AssociatedQaMedia' in struct 'QaMediaAssociation' is null!",
         "DUS", 
         "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\devicecontrol.ifcodegen\\generated\\cs2\\devicecontrol\\csharp2\\src\\QaMediaAssociationMarshaller.cs", 
         38, 
         "Encode");
-      Ixvera.IFace.Devicecontrol.MediaTrayInfoMarshaller.Encode(toSend, iplAssociatedQaMedia, ch, brokers);
+      Ixvera.IFace.Devicecontrol.MediaTrayInfoMarshaller.Encode(toSend, associatedQaMedia, ch, brokers);
       Ixvera.Proglibs.Ipc2.IntMarshaller.Encode(toSend, item.QaInterval, ch);
       Ixvera.Proglibs.Ipc2.IntMarshaller.Encode(toSend, item.SheetsPerInterval, ch);
     } // Encode
